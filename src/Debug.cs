@@ -16,8 +16,8 @@ namespace InstallPrograme
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Log(object msg)
         {
-            string str_current_date = DateTime.Now.ToString("HH:mm:ss:fff");
-            string str_curr_log_dir = Application.StartupPath + @"log\";
+            string str_current_date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff");
+            string str_curr_log_dir = Application.StartupPath + @"\log\";
 
             string[] sz_str_get_current_date = str_current_date.Split(' ');
 
@@ -43,7 +43,7 @@ namespace InstallPrograme
                     string[] fullName = frame.GetFileName().Split(split);
 
 
-                    // Gives e.g. "[14:03:07:123][File = Form1.cs][Line = 42][Message = done]".
+                    // Gives e.g. "[2026-12-13 14:03:07:123][File = Form1.cs][Line = 42][Message = done]".
                     str_log_format =
                     "[" + str_current_date + "]" +
                     "[File = " + fullName[fullName.Length - 1] + "]" +

@@ -1,0 +1,13 @@
+namespace InstallPrograme
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            foreach (string arg in args)
+            {
+                Debug.Log(arg);
+            }
+        }
+    }
+}
