@@ -37,10 +37,9 @@ namespace InstallPrograme
                     // Frame 1 is whoever called Log; frame 0 is Log itself.
                     StackFrame frame = st.GetFrame(1);
 
-                    char split = '\\';
                     // GetFileName returns null without debug symbols; the exception is swallowed
                     // below and nothing is written.
-                    string[] fullName = frame.GetFileName().Split(split);
+                    string[] fullName = frame.GetFileName().Split('\\');
 
 
                     // Gives e.g. "[2026-12-13 14:03:07:123][File = Form1.cs][Line = 42][Message = done]".
